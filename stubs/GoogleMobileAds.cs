@@ -1,0 +1,29 @@
+// Stand-in for the Google Mobile Ads SDK: with no ad network here, a load succeeds at once and a shown ad plays to its end.
+using System;
+
+namespace GoogleMobileAds.Api
+{
+    public static class MobileAds { public static void Initialize(string appId) { } }
+    public class AdRequest { public class Builder { public AdRequest Build() => new(); } }
+    public class Reward : EventArgs { }
+
+    public class InterstitialAd
+    {
+        bool loaded;
+        public event EventHandler<EventArgs> OnAdClosed;
+        public InterstitialAd(string adUnitId) { }
+        public void LoadAd(AdRequest request) => loaded = true;
+        public bool IsLoaded() => loaded;
+        public void Show() { Console.WriteLine(GetType().Name + " shown"); loaded = false; Played(); OnAdClosed?.Invoke(this, EventArgs.Empty); }
+        protected virtual void Played() { }
+    }
+
+    public class RewardBasedVideoAd : InterstitialAd
+    {
+        public static RewardBasedVideoAd Instance { get; } = new();
+        public event EventHandler<Reward> OnAdRewarded;
+        RewardBasedVideoAd() : base(null) { }
+        public void LoadAd(AdRequest request, string adUnitId) => LoadAd(request);
+        protected override void Played() => OnAdRewarded?.Invoke(this, new Reward());
+    }
+}
