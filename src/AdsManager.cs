@@ -35,11 +35,20 @@ public class AdsManager : MonoBehaviour {
         rewardBasedVideo.OnAdClosed += HandleRewardBasedVideoClosed;
     }
 
+    void OnDestroy()
+    {
+        RewardBasedVideoAd.Instance.OnAdRewarded -= HandleRewardBasedVideoRewarded;
+        RewardBasedVideoAd.Instance.OnAdClosed -= HandleRewardBasedVideoClosed;
+    }
+
     /// <summary>
     /// Reloads after each close so the next ShowInterstitial finds an ad ready.
     /// </summary>
     public void HandleOnAdClosed(object sender, EventArgs args)
     {
+        interstitial.Destroy();
+        interstitial = new InterstitialAd(Values.INTERSTITAL_ID);
+        interstitial.OnAdClosed += HandleOnAdClosed;
         interstitial.LoadAd(request);
     }
 

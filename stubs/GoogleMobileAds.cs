@@ -1,4 +1,4 @@
-// Stand-in for the Google Mobile Ads SDK: with no ad network here, a load succeeds at once and a shown ad plays to its end.
+// Stand-in for the Google Mobile Ads SDK: with no ad network here, a load succeeds at once, a shown ad plays to its end and an interstitial serves once.
 using System;
 
 namespace GoogleMobileAds.Api
@@ -9,13 +9,14 @@ namespace GoogleMobileAds.Api
 
     public class InterstitialAd
     {
-        bool loaded;
+        bool loaded, used;
         public event EventHandler<EventArgs> OnAdClosed;
         public InterstitialAd(string adUnitId) { }
-        public void LoadAd(AdRequest request) => loaded = true;
+        public void LoadAd(AdRequest request) => loaded = !used;
         public bool IsLoaded() => loaded;
         public void Show() { Console.WriteLine(GetType().Name + " shown"); loaded = false; Played(); OnAdClosed?.Invoke(this, EventArgs.Empty); }
-        protected virtual void Played() { }
+        public void Destroy() { }
+        protected virtual void Played() => used = true;
     }
 
     public class RewardBasedVideoAd : InterstitialAd
