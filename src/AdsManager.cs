@@ -19,7 +19,7 @@ public class AdsManager : MonoBehaviour {
         MobileAds.Initialize(Values.APP_ADS_ID);
 
         //Interstitial
-        interstitial = new InterstitialAd(Values.INTERSTITAL_ID);
+        interstitial = new InterstitialAd(Values.INTERSTITIAL_ID);
         // Create empty ad request
         request = new AdRequest.Builder().Build();
         // Load Interstitial ad with the request.
@@ -47,7 +47,7 @@ public class AdsManager : MonoBehaviour {
     public void HandleOnAdClosed(object sender, EventArgs args)
     {
         interstitial.Destroy();
-        interstitial = new InterstitialAd(Values.INTERSTITAL_ID);
+        interstitial = new InterstitialAd(Values.INTERSTITIAL_ID);
         interstitial.OnAdClosed += HandleOnAdClosed;
         interstitial.LoadAd(request);
     }
